@@ -30,7 +30,7 @@ public class BusFront : MonoBehaviour {
 	public void CrusherRemoverActive(){
 		
 		GameObject.Find("CrusherRemover").AddComponent<dg>();
-		GameObject.Find("CrusherRemover").AddComponent<jellyeffect>();
+		GameObject.Find("CrusherRemover").AddComponent<JallyEfectmy>();
 		
 		M1.SetActive(true);
 		

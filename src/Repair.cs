@@ -33,7 +33,7 @@ public class Repair : MonoBehaviour {
 "y", -3.114201f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "oncomplete", "nameefect", "oncompletetarget", this.gameObject));
         // Adding components on each call stacks duplicates if an activator runs more than once.
         GameObject.Find("BulitRemover").AddComponent<dg>();
-        GameObject.Find("BulitRemover").AddComponent<jellyeffect>();
+        GameObject.Find("BulitRemover").AddComponent<JallyEfectmy>();
 
     }
     public void BulitRemoverActive1()
@@ -42,7 +42,7 @@ public class Repair : MonoBehaviour {
         
         
         GameObject.Find("BulitRemover1").AddComponent<dg>();
-        GameObject.Find("BulitRemover1").AddComponent<jellyeffect>();
+        GameObject.Find("BulitRemover1").AddComponent<JallyEfectmy>();
     }
     public void BulitRemoverActive2()
     {
@@ -50,7 +50,7 @@ public class Repair : MonoBehaviour {
 
 
         GameObject.Find("BulitRemover2").AddComponent<dg>();
-        GameObject.Find("BulitRemover2").AddComponent<jellyeffect>();
+        GameObject.Find("BulitRemover2").AddComponent<JallyEfectmy>();
     }
     public void CurshRemoverActive()
     {
@@ -59,7 +59,7 @@ public class Repair : MonoBehaviour {
         GameObject.Find("CurshRemover").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("IndiCator4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("CurshRemover").AddComponent<dg>();
-        GameObject.Find("CurshRemover").AddComponent<jellyeffect>();
+        GameObject.Find("CurshRemover").AddComponent<JallyEfectmy>();
     }
     public void CurshRemoverActive1()
     {
@@ -67,7 +67,7 @@ public class Repair : MonoBehaviour {
 
 
         GameObject.Find("CurshRemover1").AddComponent<dg>();
-        GameObject.Find("CurshRemover1").AddComponent<jellyeffect>();
+        GameObject.Find("CurshRemover1").AddComponent<JallyEfectmy>();
     }
     public void CurshRemoverActive2()
     {
@@ -75,30 +75,30 @@ public class Repair : MonoBehaviour {
 
 
         GameObject.Find("CurshRemover2").AddComponent<dg>();
-        GameObject.Find("CurshRemover2").AddComponent<jellyeffect>();
+        GameObject.Find("CurshRemover2").AddComponent<JallyEfectmy>();
     }
     public void DustRemoverActive()
     {
         GameObject.Find("DustRemover").AddComponent<dg>();
-        GameObject.Find("DustRemover").AddComponent<jellyeffect>();
+        GameObject.Find("DustRemover").AddComponent<JallyEfectmy>();
     }
     public void WaterPipeActive()
     {
         GameObject.Find("WaterPipe").AddComponent<dg>();
-        GameObject.Find("WaterPipe").AddComponent<jellyeffect>();
+        GameObject.Find("WaterPipe").AddComponent<JallyEfectmy>();
         print("AB");
 
     }
     public void WaterRemoverActive()
     {
         GameObject.Find("WaterRemover").AddComponent<dg>();
-        GameObject.Find("WaterRemover").AddComponent<jellyeffect>();
+        GameObject.Find("WaterRemover").AddComponent<JallyEfectmy>();
         print("AB");
     }
     public void WaterRemoverActive1()
     {
         GameObject.Find("BusRepair1").AddComponent<dg>();
-        // The bus part gets its own jellyforrepar effect rather than jellyeffect.
+        // The bus part gets its own jellyforrepar effect rather than JallyEfectmy.
         GameObject.Find("BusRepair1").AddComponent<jellyforrepar>();
         print("AB");
         // M2 must be assigned in the inspector or this throws after the components are added.
