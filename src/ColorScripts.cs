@@ -101,11 +101,10 @@ public class ColorScripts : MonoBehaviour {
       GameObject.Find("CollorPump1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
        GameObject.Find("CollorPump2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
        GameObject.Find("CollorPump3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-        // Unlike the other pickers, this one hides all four buttons by setting alpha 0.
-        GameObject.Find("btn1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-      GameObject.Find("btn2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-       GameObject.Find("btn3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-         GameObject.Find("btn4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("btn1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
+      GameObject.Find("btn2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
+       GameObject.Find("btn3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
+         GameObject.Find("btn4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("Grid").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1); 
         M1.SetActive(true);
         print("Marlo");
