@@ -31,6 +31,7 @@ public static class Scenes
     {
         Sprite("Splash", 1f).AddComponent<SplashScript>();
         AdsManager ads = new GameObject("AdsManager").AddComponent<AdsManager>();
+        ads.admob_app_id = "admob-app-placeholder";
         ads.admob_banner = "admob-banner-placeholder";
         ads.admob_interstitial = "admob-interstitial-placeholder";
         ads.unity_id = "unity-ads-placeholder";

@@ -42,14 +42,14 @@ public class AdsManager : MonoBehaviour
 		}
 	}	
 	
+	public string admob_app_id;
 	public string admob_banner;
     public string admob_interstitial;
 	public string unity_id;
 	
 	public void Start(){
 		
-		// The interstitial id is what gets passed to Initialize here, not an app id.
-		MobileAds.Initialize(admob_interstitial); // initialize ads  sdk
+		MobileAds.Initialize(admob_app_id); // initialize ads  sdk
 		
 		// This must come before the handler wiring below, because it creates the interstitial
 		// object that the handlers attach to.
@@ -110,11 +110,12 @@ public class AdsManager : MonoBehaviour
 	
 	
 /// <summary>
-/// Throws if called before any banner has been created.
+/// Throws if no banner is shown: before the first one is created, or after a hide.
 /// </summary>
 public void Hide_Admob_Banner(){
 		
 		bannerView.Destroy();
+		bannerView = null;
 	
 	}
 	// end banner	
@@ -341,17 +342,25 @@ public void Hide_Admob_Banner(){
     }
     
     
+	bool waitingForUnityAd;
 	
 	/// <summary>
-	/// Polls once per frame with no timeout, so it waits forever if no ad becomes ready.
+	/// Polls once per frame with no timeout, so it waits forever if no ad becomes ready. Only one
+	/// poll runs at a time, so repeated calls show one ad.
 	/// </summary>
 	private IEnumerator ShowAdWhenReady()
     {
+        if (waitingForUnityAd)
+        {
+        yield break;
+        }
+        waitingForUnityAd = true;
         while (!Advertisement.IsReady())
            
         {
         yield return null;
         }
+        waitingForUnityAd = false;
  
         Advertisement.Show();
 	    InitializeUnityAds();

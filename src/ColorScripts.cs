@@ -112,6 +112,7 @@ public class ColorScripts : MonoBehaviour {
     public void nextLevel()
     {
 
+        if (GameObject.Find("nextLevelButton").GetComponent<niddle>() == null)
         GameObject.Find("nextLevelButton").AddComponent<niddle>();
 
     }

@@ -20,7 +20,7 @@ public class MainMenu : MonoBehaviour {
         iTween.MoveTo(GameObject.Find("name"), iTween.Hash("x", -2.149117f,
  "y", 0.19f, "time", 2f, "easetype", iTween.EaseType.easeOutBack, "oncomplete", "nameefect", "oncompletetarget", this.gameObject));
 
-        // Both tweens call nameefect, so it runs twice and adds each effect component twice.
+        // Both tweens call nameefect; the first to finish adds the effects.
         iTween.MoveTo(GameObject.Find("play"), iTween.Hash("x", -0.9876f,
  "y", -1.96f, "time", 8f, "easetype", iTween.EaseType.easeOutBack, "oncomplete", "nameefect", "oncompletetarget", this.gameObject));
 
@@ -28,6 +28,10 @@ public class MainMenu : MonoBehaviour {
 
     private void nameefect() 
     {
+        if (GameObject.Find("play").GetComponent<niddle>() != null)
+        {
+            return;
+        }
         GameObject.Find("name").AddComponent<DownArrowEffect>();
         GameObject.Find("play").AddComponent<niddle>();
     }

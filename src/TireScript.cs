@@ -35,8 +35,7 @@ public class TireScript : MonoBehaviour {
     
     }
     /// <summary>
-    /// Each picker hides only the pairs its neighbours use, so switching between non-adjacent
-    /// options can leave two pairs visible.
+    /// Each picker hides the other three pairs, so only the picked pair is visible.
     /// </summary>
     public void TireActive1()
     {
@@ -44,6 +43,10 @@ public class TireScript : MonoBehaviour {
         // Hidden tyres use alpha 0 so they stay findable for later picks.
         GameObject.Find("Tire3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("Tire4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Tire5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Tire6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Tire7").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Tire8").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("Tire1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("Tire2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         // The stands are hidden once any tyre is chosen.
@@ -69,6 +72,8 @@ public class TireScript : MonoBehaviour {
         GameObject.Find("Tire6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("Tire1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("Tire2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Tire7").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Tire8").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("Tire3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("Tire4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("Stand1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -89,6 +94,8 @@ public class TireScript : MonoBehaviour {
         GameObject.Find("Tire8").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("Tire3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("Tire4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Tire1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Tire2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("Tire5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("Tire6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("Stand1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -105,9 +112,12 @@ public class TireScript : MonoBehaviour {
     public void TireActive4()
     {
       
-        // Option 4 does not hide pairs 1 and 2; reaching it from option 1 leaves both pairs shown.
         GameObject.Find("Tire5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("Tire6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Tire1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Tire2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Tire3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
+        GameObject.Find("Tire4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
         GameObject.Find("Tire7").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("Tire8").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("Stand1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -122,11 +132,12 @@ public class TireScript : MonoBehaviour {
         GameObject.Find("TirePanel").GetComponent<TireScript>().nextLevel();
     }
     /// <summary>
-    /// Each tyre pick adds another niddle to the button, so repeated picks stack them.
+    /// The first tyre pick adds the niddle to the button; later picks leave it as it is.
     /// </summary>
     public void nextLevel()
     {
 
+     if (GameObject.Find("nextLevelButton").GetComponent<niddle>() == null)
      GameObject.Find("nextLevelButton").AddComponent<niddle>();
 
     }

@@ -735,7 +735,7 @@ public class dg : MonoBehaviour
                             if (gameObject.transform.name == "CollorPump1")
                             {
                                 // The particle system is played on every frame inside the area and
-                                // stopped only when the paint step completes.
+                                // stopped when the paint step completes or the pump is let go.
                                 GameObject.Find("blueParticle").GetComponent<ParticleSystem>().Play();
                                 print("Velmor3");
                                 // Uses <= 1, so the step ends once alpha has gone past 1. At 0.005
@@ -1438,7 +1438,7 @@ public class dg : MonoBehaviour
         }
 
         // Every tool sound in the scene is stopped, matching OnMouseDown, which may have started
-        // several of them.
+        // several of them, and so are the spray and paint particles that the drag started.
         if (Application.loadedLevelName == "RepairingScene")
         {
             GameObject.Find("BulitRemover").GetComponent<AudioSource>().Stop();
@@ -1451,6 +1451,7 @@ public class dg : MonoBehaviour
             GameObject.Find("WaterPipe").GetComponent<AudioSource>().Stop();
             GameObject.Find("WaterRemover").GetComponent<AudioSource>().Stop();
             GameObject.Find("BusRepair1").GetComponent<AudioSource>().Stop();
+            GameObject.Find("paani").GetComponent<ParticleSystem>().Stop();
 
         }
         if (Application.loadedLevelName == "BusFrontScene")
@@ -1469,6 +1470,10 @@ public class dg : MonoBehaviour
             GameObject.Find("CollorPump2").GetComponent<AudioSource>().Stop();
             GameObject.Find("CollorPump3").GetComponent<AudioSource>().Stop();
             GameObject.Find("CollorPump4").GetComponent<AudioSource>().Stop();
+            GameObject.Find("blueParticle").GetComponent<ParticleSystem>().Stop();
+            GameObject.Find("YellowParticle").GetComponent<ParticleSystem>().Stop();
+            GameObject.Find("JamnyParticle").GetComponent<ParticleSystem>().Stop();
+            GameObject.Find("GreenParticle").GetComponent<ParticleSystem>().Stop();
 
         }
     }

@@ -232,6 +232,12 @@ public class GameTests
         Assert.Equal(new[] { 0f, 0f, 1f, 1f, 0f, 0f, 0f, 0f }, Alphas("Tire", 8));
         Assert.Equal(new[] { 0f, 0f }, Alphas("Stand", 2));
         Assert.Equal(1f, Alpha("nextLevelButton"));
+        // A pick hides every other pair, whichever was picked before it.
+        foreach (int pick in new[] { 4, 2, 4, 1, 3 })
+        {
+            Program.Press("TirePanel", "TireActive" + pick);
+            Assert.Equal(Enumerable.Range(1, 8).Select(tire => (tire + 1) / 2 == pick ? 1f : 0f), Alphas("Tire", 8));
+        }
 
         Program.Press("TirePanel", "nextbtton");
         WaitForLoadingNext();
@@ -353,8 +359,9 @@ public class GameTests
     {
         MobileAds.FillAds = true;
         AdsManager ads = new GameObject("TestAds").AddComponent<AdsManager>();
+        ads.admob_app_id = "test-app";
         ads.admob_interstitial = "test-interstitial";
-        Program.Frame();
+        Assert.Contains("AdMob: initialize test-app", Output(Program.Frame));
         try
         {
             string admob = Output(ads.Show_AdmobInterstitial);

@@ -11,6 +11,7 @@ namespace GoogleMobileAds.Api
 
         public static void Initialize(string appId)
         {
+            Debug.Log("AdMob: initialize " + appId);
         }
     }
 
