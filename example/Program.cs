@@ -137,7 +137,7 @@ public static class Program
     /// </summary>
     public static void Drag(string tool, float x, float y)
     {
-        WaitFor(() => GameObject.Find(tool).GetComponent<dg>() != null, tool + " to be ready");
+        WaitFor(() => GameObject.Find(tool).GetComponent<DragTool>() != null, tool + " to be ready");
         Frame();
         GameObject held = GameObject.Find(tool);
         Input.mousePosition = held.transform.position;
@@ -145,7 +145,7 @@ public static class Program
         Input.mousePosition = new Vector3(x, y, 0f);
         WaitFor(() =>
         {
-            if (held.GetComponent<dg>() == null)
+            if (held.GetComponent<DragTool>() == null)
             {
                 return true;
             }

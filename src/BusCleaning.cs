@@ -57,7 +57,7 @@ public class BusCleaning : MonoBehaviour {
 	public void L3Active(){
 		GameObject.Find("Body15").AddComponent<DownArrowEffect>();
 		GameObject.Find("Eyes15").AddComponent<Monstor>();
-		GameObject.Find("L3").AddComponent<dg>();
+		GameObject.Find("L3").AddComponent<DragTool>();
 		GameObject.Find("L3").AddComponent<GarbagJally>();
 		
 	}
@@ -68,73 +68,73 @@ public class BusCleaning : MonoBehaviour {
 	/// </summary>
 	public void G1Active(){
 		MonstorL3.SetActive(false);
-		GameObject.Find("G1").AddComponent<dg>();
+		GameObject.Find("G1").AddComponent<DragTool>();
 		GameObject.Find("G1").AddComponent<GarbagJally>();
 	}
 	
 	public void G2Active(){
 		Monstor1.SetActive(false);
-		GameObject.Find("G2").AddComponent<dg>();
+		GameObject.Find("G2").AddComponent<DragTool>();
 		GameObject.Find("G2").AddComponent<GarbagJally>();
 	}
 	
 	public void G3Active(){
 		Monstor2.SetActive(false);
-		GameObject.Find("G3").AddComponent<dg>();
+		GameObject.Find("G3").AddComponent<DragTool>();
 		GameObject.Find("G3").AddComponent<GarbagJally>();
 	}
 	
 	public void G4Active(){
 		Monstor3.SetActive(false);
-		GameObject.Find("G4").AddComponent<dg>();
+		GameObject.Find("G4").AddComponent<DragTool>();
 		GameObject.Find("G4").AddComponent<GarbagJally>();
 	}
 	
 	public void G5Active(){
 		Monstor4.SetActive(false);
-		GameObject.Find("G5").AddComponent<dg>();
+		GameObject.Find("G5").AddComponent<DragTool>();
 		GameObject.Find("G5").AddComponent<GarbagJally>();
 	}
 	
 	public void G6Active(){
 		Monstor5.SetActive(false);
-		GameObject.Find("G6").AddComponent<dg>();
+		GameObject.Find("G6").AddComponent<DragTool>();
 		GameObject.Find("G6").AddComponent<GarbagJally>();
 	}
 	
 	public void G7Active(){
 		Monstor6.SetActive(false);
-		GameObject.Find("G7").AddComponent<dg>();
+		GameObject.Find("G7").AddComponent<DragTool>();
 		GameObject.Find("G7").AddComponent<GarbagJally>();
 	}
 	
 	public void G8Active(){
 		Monstor7.SetActive(false);
-		GameObject.Find("G8").AddComponent<dg>();
+		GameObject.Find("G8").AddComponent<DragTool>();
 		GameObject.Find("G8").AddComponent<GarbagJally>();
 	}
 	
 	public void G9Active(){
 		Monstor8.SetActive(false);
-		GameObject.Find("G9").AddComponent<dg>();
+		GameObject.Find("G9").AddComponent<DragTool>();
 		GameObject.Find("G9").AddComponent<GarbagJally>();
 	}
 	
 	public void G10Active(){
 		Monstor9.SetActive(false);
-		GameObject.Find("G10").AddComponent<dg>();
+		GameObject.Find("G10").AddComponent<DragTool>();
 		GameObject.Find("G10").AddComponent<GarbagJally>();
 	}
 	
 	public void G11Active(){
 		Monstor10.SetActive(false);
-		GameObject.Find("G11").AddComponent<dg>();
+		GameObject.Find("G11").AddComponent<DragTool>();
 		GameObject.Find("G11").AddComponent<GarbagJally>();
 	}
 	
 	public void G12Active(){
 		Monstor11.SetActive(false);
-		GameObject.Find("G12").AddComponent<dg>();
+		GameObject.Find("G12").AddComponent<DragTool>();
 		GameObject.Find("G12").AddComponent<GarbagJally>();
 	}
 	
@@ -146,14 +146,14 @@ public class BusCleaning : MonoBehaviour {
 		GameObject.Find("BinOpen").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		GameObject.Find("Bin").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,0f);
 		GameObject.Find("Remover").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
-		GameObject.Find("Remover").AddComponent<dg>();
+		GameObject.Find("Remover").AddComponent<DragTool>();
 		GameObject.Find("Remover").AddComponent<GarbagJally>();
 	}
 	
 	public void G14Active(){
 		MonstorL1.SetActive(false);
 		GameObject.Find("Remover1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
-		GameObject.Find("Remover1").AddComponent<dg>();
+		GameObject.Find("Remover1").AddComponent<DragTool>();
 		GameObject.Find("Remover1").AddComponent<GarbagJally>();
 	}
 	

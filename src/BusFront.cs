@@ -29,7 +29,7 @@ public class BusFront : MonoBehaviour {
 	
 	public void CrusherRemoverActive(){
 		
-		GameObject.Find("CrusherRemover").AddComponent<dg>();
+		GameObject.Find("CrusherRemover").AddComponent<DragTool>();
 		GameObject.Find("CrusherRemover").AddComponent<JallyEfectmy>();
 		
 		M1.SetActive(true);

@@ -36,12 +36,12 @@ public class ColorScripts : MonoBehaviour {
     
     }
     /// <summary>
-    /// Every call adds a fresh dg and JallyEfectmy to the pump, so pressing the same colour twice
+    /// Every call adds a fresh DragTool and JallyEfectmy to the pump, so pressing the same colour twice
     /// stacks duplicate components and tweens.
     /// </summary>
     public void BlueQuadActive()
     {
-        GameObject.Find("CollorPump1").AddComponent<dg>();
+        GameObject.Find("CollorPump1").AddComponent<DragTool>();
         GameObject.Find("CollorPump1").AddComponent<JallyEfectmy>();
          GameObject.Find("CollorPump1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
       // Alpha 0 hides the other pumps without deactivating them, so Find can still reach them on a
@@ -61,7 +61,7 @@ public class ColorScripts : MonoBehaviour {
     }
     public void YellowQuadActive()
     {
-        GameObject.Find("CollorPump2").AddComponent<dg>();
+        GameObject.Find("CollorPump2").AddComponent<DragTool>();
         GameObject.Find("CollorPump2").AddComponent<JallyEfectmy>();
          GameObject.Find("CollorPump2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
       GameObject.Find("CollorPump1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -77,7 +77,7 @@ public class ColorScripts : MonoBehaviour {
     }
     public void JamnyQuadActive()
     {
-        GameObject.Find("CollorPump3").AddComponent<dg>();
+        GameObject.Find("CollorPump3").AddComponent<DragTool>();
         GameObject.Find("CollorPump3").AddComponent<JallyEfectmy>();
         GameObject.Find("CollorPump3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
       GameObject.Find("CollorPump1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
@@ -95,7 +95,7 @@ public class ColorScripts : MonoBehaviour {
     }
     public void GreenQuadActive()
     {
-        GameObject.Find("CollorPump4").AddComponent<dg>();
+        GameObject.Find("CollorPump4").AddComponent<DragTool>();
         GameObject.Find("CollorPump4").AddComponent<JallyEfectmy>();
         GameObject.Find("CollorPump4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
       GameObject.Find("CollorPump1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);

@@ -32,7 +32,7 @@ public class Repair : MonoBehaviour {
         iTween.MoveTo(GameObject.Find("BulitRemover"), iTween.Hash("x", -2.587656f,
 "y", -3.114201f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "oncomplete", "nameefect", "oncompletetarget", this.gameObject));
         // Adding components on each call stacks duplicates if an activator runs more than once.
-        GameObject.Find("BulitRemover").AddComponent<dg>();
+        GameObject.Find("BulitRemover").AddComponent<DragTool>();
         GameObject.Find("BulitRemover").AddComponent<JallyEfectmy>();
 
     }
@@ -41,7 +41,7 @@ public class Repair : MonoBehaviour {
         GameObject.Find("IndiCator1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         
         
-        GameObject.Find("BulitRemover1").AddComponent<dg>();
+        GameObject.Find("BulitRemover1").AddComponent<DragTool>();
         GameObject.Find("BulitRemover1").AddComponent<JallyEfectmy>();
     }
     public void BulitRemoverActive2()
@@ -49,7 +49,7 @@ public class Repair : MonoBehaviour {
         GameObject.Find("IndiCator2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
 
 
-        GameObject.Find("BulitRemover2").AddComponent<dg>();
+        GameObject.Find("BulitRemover2").AddComponent<DragTool>();
         GameObject.Find("BulitRemover2").AddComponent<JallyEfectmy>();
     }
     public void CurshRemoverActive()
@@ -58,7 +58,7 @@ public class Repair : MonoBehaviour {
         // already.
         GameObject.Find("CurshRemover").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
         GameObject.Find("IndiCator4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-        GameObject.Find("CurshRemover").AddComponent<dg>();
+        GameObject.Find("CurshRemover").AddComponent<DragTool>();
         GameObject.Find("CurshRemover").AddComponent<JallyEfectmy>();
     }
     public void CurshRemoverActive1()
@@ -66,7 +66,7 @@ public class Repair : MonoBehaviour {
         GameObject.Find("IndiCator5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
 
 
-        GameObject.Find("CurshRemover1").AddComponent<dg>();
+        GameObject.Find("CurshRemover1").AddComponent<DragTool>();
         GameObject.Find("CurshRemover1").AddComponent<JallyEfectmy>();
     }
     public void CurshRemoverActive2()
@@ -74,30 +74,30 @@ public class Repair : MonoBehaviour {
         GameObject.Find("IndiCator6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
 
 
-        GameObject.Find("CurshRemover2").AddComponent<dg>();
+        GameObject.Find("CurshRemover2").AddComponent<DragTool>();
         GameObject.Find("CurshRemover2").AddComponent<JallyEfectmy>();
     }
     public void DustRemoverActive()
     {
-        GameObject.Find("DustRemover").AddComponent<dg>();
+        GameObject.Find("DustRemover").AddComponent<DragTool>();
         GameObject.Find("DustRemover").AddComponent<JallyEfectmy>();
     }
     public void WaterPipeActive()
     {
-        GameObject.Find("WaterPipe").AddComponent<dg>();
+        GameObject.Find("WaterPipe").AddComponent<DragTool>();
         GameObject.Find("WaterPipe").AddComponent<JallyEfectmy>();
         print("AB");
 
     }
     public void WaterRemoverActive()
     {
-        GameObject.Find("WaterRemover").AddComponent<dg>();
+        GameObject.Find("WaterRemover").AddComponent<DragTool>();
         GameObject.Find("WaterRemover").AddComponent<JallyEfectmy>();
         print("AB");
     }
     public void WaterRemoverActive1()
     {
-        GameObject.Find("BusRepair1").AddComponent<dg>();
+        GameObject.Find("BusRepair1").AddComponent<DragTool>();
         // The bus part gets its own jellyforrepar effect rather than JallyEfectmy.
         GameObject.Find("BusRepair1").AddComponent<jellyforrepar>();
         print("AB");

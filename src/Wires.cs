@@ -31,7 +31,7 @@ public class Wires : MonoBehaviour {
 	/// must be active in the scene.
 	/// </summary>
 	public void M2Active(){
-		GameObject.Find("Wirecover").AddComponent<dg>();
+		GameObject.Find("Wirecover").AddComponent<DragTool>();
 		GameObject.Find("Wirecover").AddComponent<GarbagJally>();
 		GameObject.Find("currnt").GetComponent<AudioSource>().Play();
 
@@ -48,7 +48,7 @@ public class Wires : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("Mb1"), iTween.Hash("x", 0f, "y", .35f, 
 		                                                 "time", 3f,"easetype",iTween.EaseType.easeOutBack, 
 		                                                 "oncomplete", "", "oncompletetarget", gameObject));
-		GameObject.Find("Wirecover1").AddComponent<dg>();
+		GameObject.Find("Wirecover1").AddComponent<DragTool>();
 		GameObject.Find("Wirecover1").AddComponent<GarbagJally>();
 		GameObject.Find("Wirecover1").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
 		GameObject.Find("currnt1").GetComponent<AudioSource>().Play();
@@ -66,7 +66,7 @@ public class Wires : MonoBehaviour {
 		                                                 "time", 3f,"easetype",iTween.EaseType.easeOutBack, 
 		                                                 "oncomplete", "", "oncompletetarget", gameObject));
 		GameObject.Find("Wirecover2").GetComponent<tk2dSprite>().color = new Color(1f,1f,1f,1f);
-		GameObject.Find("Wirecover2").AddComponent<dg>();
+		GameObject.Find("Wirecover2").AddComponent<DragTool>();
 		GameObject.Find("Wirecover2").AddComponent<GarbagJally>();
 		M4.SetActive(true);
 

@@ -291,7 +291,7 @@ public class GameTests
         Program.Frame();
         GameObject tool = GameObject.Find("BulitRemover");
         tk2dSprite sprite = tool.GetComponent<tk2dSprite>();
-        dg drag = tool.GetComponent<dg>();
+        DragTool drag = tool.GetComponent<DragTool>();
         bool released = false;
         drag.ActionUpEvent += () => released = true;
 

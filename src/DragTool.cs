@@ -6,7 +6,7 @@ using UnityEngine;
 /// collider is what makes the tool draggable at all.
 /// </summary>
 [RequireComponent(typeof(BoxCollider))]
-public class dg : MonoBehaviour
+public class DragTool : MonoBehaviour
 {
     /// <summary>
     /// Only its z is read, as the depth passed to ScreenToWorldPoint. Nothing in this class assigns
@@ -272,7 +272,7 @@ public class dg : MonoBehaviour
                                     // so they do nothing for this tool. From the next frame the
                                     // tool no longer responds to drags, and it is not snapped back
                                     // or re-sorted, since it is now invisible.
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     // The panel is told last, after the scene state for the
                                     // finished step is already set.
                                     GameObject.Find("BusRepairPanel").GetComponent<Repair>().BulitRemoverActive1();
@@ -319,7 +319,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("BulitRemover2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                     GameObject.Find("BulitRemover1").GetComponent<AudioSource>().Stop();
                                     GameObject.Find("IndiCator1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-                                     Destroy(gameObject.GetComponent<dg>());
+                                     Destroy(gameObject.GetComponent<DragTool>());
                                      GameObject.Find("BusRepairPanel").GetComponent<Repair>().BulitRemoverActive2();
                                  }
                             }
@@ -359,7 +359,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("Hole4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("IndiCator2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("BulitRemover2").GetComponent<AudioSource>().Stop(); 
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     // The last bullet step hands on to the first crush step.
                                     GameObject.Find("BusRepairPanel").GetComponent<Repair>().CurshRemoverActive();
                                 }
@@ -402,7 +402,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("CurshRemover").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("CurshRemover1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                     GameObject.Find("IndiCator4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("CurshRemover").GetComponent<AudioSource>().Stop();
                                     GameObject.Find("BusRepairPanel").GetComponent<Repair>().CurshRemoverActive1();
                                 }
@@ -439,7 +439,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("CurshRemover1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("CurshRemover2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                     GameObject.Find("IndiCator5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("CurshRemover1").GetComponent<AudioSource>().Stop();
                                     GameObject.Find("BusRepairPanel").GetComponent<Repair>().CurshRemoverActive2();
                                 }
@@ -478,7 +478,7 @@ public class dg : MonoBehaviour
 
                                     GameObject.Find("IndiCator6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("DustRemover").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("CurshRemover2").GetComponent<AudioSource>().Stop();
                                     // Hands over to the dust step, whose tool was just made
                                     // visible.
@@ -522,7 +522,7 @@ public class dg : MonoBehaviour
                                     // water pipe step fades the same sprite from there.
                                     GameObject.Find("Dust").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0.15f);
                                     GameObject.Find("DustRemover").GetComponent<AudioSource>().Stop();
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("BusRepairPanel").GetComponent<Repair>().WaterPipeActive();
                                 }
                             }
@@ -623,7 +623,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("WaterDrop18").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("WaterDrop19").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("WaterPipe").GetComponent<AudioSource>().Stop();
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("BusRepairPanel").GetComponent<Repair>().WaterRemoverActive();
                                 }
                             }
@@ -665,7 +665,7 @@ public class dg : MonoBehaviour
                                     // IndiCator7 is shown here and hidden again when the
                                     // BusRepair1 step completes.
                                     GameObject.Find("IndiCator7").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("BusRepairPanel").GetComponent<Repair>().WaterRemoverActive1();
                                 }
                             }
@@ -705,7 +705,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("Next").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                     GameObject.Find("BusRepair1").GetComponent<AudioSource>().Stop();
                                     GameObject.Find("IndiCator7").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     // The last step in RepairingScene.
                                     GameObject.Find("BusRepairPanel").GetComponent<Repair>().NextLevel();
                                    
@@ -757,7 +757,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("nextLevelButton").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                     GameObject.Find("CollorPump1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("CollorPump1").GetComponent<AudioSource>().Stop();
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("ColorPanel").GetComponent<ColorScripts>().nextLevel();
                                 }
                             }
@@ -797,7 +797,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("nextLevelButton").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                     GameObject.Find("CollorPump2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("CollorPump2").GetComponent<AudioSource>().Stop();
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("ColorPanel").GetComponent<ColorScripts>().nextLevel();
                                 }
                             }
@@ -837,7 +837,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("nextLevelButton").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                     GameObject.Find("CollorPump3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("CollorPump3").GetComponent<AudioSource>().Stop();
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("ColorPanel").GetComponent<ColorScripts>().nextLevel();
                                 }
                             }
@@ -877,7 +877,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("nextLevelButton").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                     GameObject.Find("CollorPump4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("CollorPump4").GetComponent<AudioSource>().Stop();
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("ColorPanel").GetComponent<ColorScripts>().nextLevel();
                                 }
                             }
@@ -922,7 +922,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("CrusherRemover").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("nextLevelButton").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                     GameObject.Find("CrusherRemover").GetComponent<AudioSource>().Stop();
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("BusFrontPanel").GetComponent<BusFront>().NextLevel();
 
                                 }
@@ -960,7 +960,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("L3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                 GameObject.Find("Body1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Eyes1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
 
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G1Active();
                             }
@@ -985,7 +985,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("G1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                 GameObject.Find("Body2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Eyes2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
 
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G2Active();
                             }
@@ -1010,7 +1010,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("G2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                 GameObject.Find("Body3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Eyes3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G3Active();
                             }
                         }
@@ -1034,7 +1034,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("G3").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                 GameObject.Find("Body4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Eyes4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G4Active();
                             }
                         }
@@ -1058,7 +1058,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("G4").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                 GameObject.Find("Body5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Eyes5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G5Active();
                             }
                         }
@@ -1082,7 +1082,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("G5").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                 GameObject.Find("Body6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Eyes6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G6Active();
                             }
                         }
@@ -1106,7 +1106,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("G6").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                 GameObject.Find("Body7").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Eyes7").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G7Active();
                             }
                         }
@@ -1130,7 +1130,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("G7").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                 GameObject.Find("Body8").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Eyes8").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G8Active();
                             }
                         }
@@ -1154,7 +1154,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("G8").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                 GameObject.Find("Body9").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Eyes9").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G9Active();
                             }
                         }
@@ -1178,7 +1178,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("G9").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                 GameObject.Find("Body10").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Eyes10").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G10Active();
                             }
                         }
@@ -1202,7 +1202,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("G10").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                 GameObject.Find("Body11").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Eyes11").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G11Active();
                             }
                         }
@@ -1226,7 +1226,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("G11").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                 GameObject.Find("Body12").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Eyes12").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G12Active();
                             }
                         }
@@ -1253,7 +1253,7 @@ public class dg : MonoBehaviour
                                 // The last bin piece also shows the Remover tool for the fading
                                 // steps that follow.
                                 GameObject.Find("Remover").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G13Active();
                             }
                         }
@@ -1290,7 +1290,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("Body14").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                     GameObject.Find("Eyes14").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                     GameObject.Find("Remover").GetComponent<AudioSource>().Stop();
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G14Active();
                                 }
                             }
@@ -1324,7 +1324,7 @@ public class dg : MonoBehaviour
                                     GameObject.Find("L2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("Remover1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
                                     GameObject.Find("Remover1").GetComponent<AudioSource>().Stop();
-                                    Destroy(gameObject.GetComponent<dg>());
+                                    Destroy(gameObject.GetComponent<DragTool>());
                                     GameObject.Find("BusCleaningPanel").GetComponent<BusCleaning>().G15Active();
                                 }
                             }
@@ -1352,7 +1352,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("Wirecover").GetComponent<AudioSource>().Play();
                                 GameObject.Find("M2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Wirecover").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("WirePanel").GetComponent<Wires>().Delay();
 
                             }
@@ -1379,7 +1379,7 @@ public class dg : MonoBehaviour
                                 GameObject.Find("Wirecover1").GetComponent<AudioSource>().Play();
                                 GameObject.Find("Mb2").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
                                 GameObject.Find("Wirecover1").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("WirePanel").GetComponent<Wires>().Delay1();
                             }
 
@@ -1406,7 +1406,7 @@ public class dg : MonoBehaviour
                                 // The third cover completes the scene and shows the next-level
                                 // button.
                                 GameObject.Find("nextLevelButton").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 1);
-                                Destroy(gameObject.GetComponent<dg>());
+                                Destroy(gameObject.GetComponent<DragTool>());
                                 GameObject.Find("WirePanel").GetComponent<Wires>().nextLevel();
                             }
 
@@ -1417,7 +1417,7 @@ public class dg : MonoBehaviour
         }
     }
     /// <summary>
-    /// Runs only for tools whose component still exists. Completed tools destroyed their dg during
+    /// Runs only for tools whose component still exists. Completed tools destroyed their DragTool during
     /// the drag and do not come here.
     /// </summary>
     void OnMouseUp()
