@@ -34,7 +34,7 @@ public class FinalScene : MonoBehaviour {
         // The oncomplete names a private method; iTween calls it by message name on
         // oncompletetarget, so renaming it silently stops the bounce.
         iTween.MoveTo(GameObject.Find("Home"), iTween.Hash("x", 0f,
- "y", 0.7f,"time", 1f, "easetype", iTween.EaseType.easeOutBack, "oncomplete", "nameefect", 
+ "y", 0.7f,"time", 1f, "easetype", iTween.EaseType.easeOutBack, "oncomplete", "HomeEffect", 
  "oncompletetarget", this.gameObject));
 
         ReplayBottonActive();
@@ -42,16 +42,16 @@ public class FinalScene : MonoBehaviour {
     public void ReplayBottonActive()
     {
         iTween.MoveTo(GameObject.Find("PlayAgain"), iTween.Hash("x", 0f,
-"y", -1.3f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "oncomplete", "nameefect1", 
+"y", -1.3f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "oncomplete", "PlayAgainEffect", 
 "oncompletetarget", this.gameObject));
     }
 
-        private void nameefect() 
+        private void HomeEffect() 
     {
         GameObject.Find("Home").AddComponent<niddle>();
 
     }
-    private void nameefect1()
+    private void PlayAgainEffect()
     {
         GameObject.Find("PlayAgain").AddComponent<niddle>();
 
