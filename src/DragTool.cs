@@ -199,19 +199,19 @@ public class DragTool : MonoBehaviour
         gameObject.transform.position = new Vector3(curPosition.x, curPosition.y, -1);
 
 
-        // Pos is taken when flag1 is 0 and compared straight away. In the same frame the two are
+        // Pos is taken when posTaken is 0 and compared straight away. In the same frame the two are
         // always equal, so the reset below only happens if the position changes between these two
         // statements.
-        if (flag1 == 0)
+        if (posTaken == 0)
         {
 
             Pos = transform.position;
-            flag1 = 1;
+            posTaken = 1;
         }
 
         if(Pos != transform.position)
         {
-            flag1 = 0;
+            posTaken = 0;
             flag2 = 0;
         }
 
@@ -1478,7 +1478,7 @@ public class DragTool : MonoBehaviour
         }
     }
     /// <summary>
-    /// Set and compared only through flag1 in OnMouseDrag.
+    /// Set and compared only through posTaken in OnMouseDrag.
     /// </summary>
     public Vector3 Pos;
     /// <summary>
@@ -1489,7 +1489,7 @@ public class DragTool : MonoBehaviour
     public bool crk3 = false;
     public bool crk4 = false;
     public bool a = false;
-    private int flag1 = 0;
+    private int posTaken = 0;
     private int flag2 = 0;
     private int flagb=0;
 }
